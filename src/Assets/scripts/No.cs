@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+[ExecuteInEditMode]
+public class No : MonoBehaviour
+{
+	private bool This;
+
+	public SpriteRenderer RendFuture;
+
+	public SpriteRenderer RendNext;
+
+	private int pusk1;
+
+	private int pusk2;
+
+	public No()
+	{
+		This = true;
+	}
+
+	public new void OnMouseDown()
+	{
+		if (This)
+		{
+			pusk1 = 1;
+			pusk2 = 1;
+		}
+	}
+
+	public new void FixedUpdate()
+	{
+		if (pusk1 != 1)
+		{
+			return;
+		}
+		if (pusk2 == 1)
+		{
+			if (!(RendFuture.color.a >= 1.0f))
+			{
+				Color color = RendFuture.color;
+				float num = RendFuture.color.a + 0.05f;
+				color.a = num;
+				RendFuture.color = color;
+				Color color2 = RendNext.color;
+				float num2 = RendNext.color.a - 0.05f;
+				color2.a = num2;
+				RendNext.color = color2;
+			}
+			else
+			{
+				pusk2 = 2;
+			}
+		}
+		if (pusk2 == 2)
+		{
+			if (!(RendFuture.color.a <= 0f))
+			{
+				Color color3 = RendFuture.color;
+				float num3 = RendFuture.color.a - 0.01f;
+				color3.a = num3;
+				RendFuture.color = color3;
+			}
+			else
+			{
+				pusk2 = 3;
+			}
+		}
+		if (pusk2 != 3)
+		{
+			return;
+		}
+		if (!(RendNext.color.a >= 1.0f))
+		{
+			Color color4 = RendNext.color;
+			float num4 = RendNext.color.a + 0.01f;
+			color4.a = num4;
+			RendNext.color = color4;
+			return;
+		}
+		pusk2 = 0;
+		pusk1 = 0;
+	}
+}

@@ -1,0 +1,227 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class Button : MonoBehaviour
+{
+
+public GameObject ButtonPassive;
+public GameObject ButtonActive;
+public bool StopShipsSame;
+public bool StopShipsPlay;
+public bool TransformObject;
+
+public GameObject GameObj;
+
+public float Zapas;
+public float speed;
+
+private float SaveZapas;
+
+public Vector2 MoveDirection;
+
+private int pusk;
+private int Onepusk;
+private int OneCall;
+private int OneCall2;
+
+  void Start()
+  {
+	SaveZapas = Zapas;
+  }
+
+void OnTriggerEnter2D(Collider2D other)
+  {
+  bool bt1 = true;
+	if(other.gameObject.tag == "Player" & OneCall == 0 & OneCall2 == 0)
+	{
+	 OneCall = 1;
+     if(ButtonPassive.activeInHierarchy == bt1) 
+	  {
+		ButtonActive.SetActive(true);
+		ButtonPassive.SetActive(false);
+		CallProc();
+	  }
+	 else
+	  {
+		ButtonActive.SetActive(false);
+		ButtonPassive.SetActive(true);
+	    CallProc();
+	  }
+	} 
+  }
+ void OnTriggerExit2D(Collider2D other)
+  {
+    if(other.gameObject.tag == "Player") OneCall = 0;
+  }
+public void CallProc()
+ {
+   bool bt1 = true;
+if(StopShipsSame == true)
+   {
+	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
+	if(TrC1.Bask_Forvard == bt1)
+	  {
+	    TrC1.Bask_Forvard = false;
+	    TrC1.Rotator = false; 
+	  }
+    else 
+	  {
+		TrC1.Bask_Forvard = true;
+	    TrC1.Rotator = true;
+		OneCall2 = 0;
+	  }
+   }
+if(StopShipsPlay == true)
+   {
+	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
+	if(TrC1.GoPlayerT == bt1)
+	  {
+	    TrC1.GoPlayerT = false;
+	    TrC1.Rotator = false; 
+	  }
+    else 
+	  {
+		TrC1.GoPlayerT = true;
+	    TrC1.Rotator = true;
+		OneCall2 = 0;
+	  }
+   }
+ if(TransformObject == true)
+  {
+	if(pusk == 0) pusk = -1;
+    else
+      if(pusk == -1) pusk = 1;
+	  else
+		pusk = -1;
+
+	Zapas = SaveZapas;
+	Onepusk = 1;
+	OneCall2 = 1;
+   }
+ }
+
+ void FixedUpdate()
+{
+  if(Onepusk == 1)
+ {
+  if(pusk == 1)
+  {
+    if(MoveDirection.x == 1)
+	  if(Zapas > 0)
+	  {
+		float S2 = GameObj.transform.localPosition.x - speed;
+		Vector3 Pos2 = GameObj.transform.localPosition;
+		Pos2.x = S2;
+		GameObj.transform.localPosition = Pos2;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.x == -1)
+	  if(Zapas > 0)
+	  {
+		float S2 = GameObj.transform.localPosition.x + speed;
+		Vector3 Pos2 = GameObj.transform.localPosition;
+		Pos2.x = S2;
+		GameObj.transform.localPosition = Pos2;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.y == 1)
+	  if(Zapas > 0)
+	  {
+		float S3 = GameObj.transform.localPosition.y - speed;
+		Vector3 Pos3 = GameObj.transform.localPosition;
+		Pos3.y = S3;
+		GameObj.transform.localPosition = Pos3;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.y == -1)
+	  if(Zapas > 0)
+	  {
+		float S4 = GameObj.transform.localPosition.y + speed;
+		Vector3 Pos4 = GameObj.transform.localPosition;
+		Pos4.y = S4;
+		GameObj.transform.localPosition = Pos4;
+		Zapas -= speed;
+	 }
+     else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+  }
+ if(pusk == -1)
+  {
+    if(MoveDirection.x == 1)
+	  if(Zapas > 0)
+	  {
+		float S2 = GameObj.transform.localPosition.x + speed;
+		Vector3 Pos2 = GameObj.transform.localPosition;
+		Pos2.x = S2;
+		GameObj.transform.localPosition = Pos2;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.x == -1)
+	  if(Zapas > 0)
+	  {
+		float S2 = GameObj.transform.localPosition.x - speed;
+		Vector3 Pos2 = GameObj.transform.localPosition;
+		Pos2.x = S2;
+		GameObj.transform.localPosition = Pos2;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.y == 1)
+	  if(Zapas > 0)
+	  {
+		float S3 = GameObj.transform.localPosition.y + speed;
+		Vector3 Pos3 = GameObj.transform.localPosition;
+		Pos3.y = S3;
+		GameObj.transform.localPosition = Pos3;
+		Zapas -= speed;
+	 }
+	 else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+	if(MoveDirection.y == -1)
+	  if(Zapas > 0)
+	  {
+		float S4 = GameObj.transform.localPosition.y - speed;
+		Vector3 Pos4 = GameObj.transform.localPosition;
+		Pos4.y = S4;
+		GameObj.transform.localPosition = Pos4;
+		Zapas -= speed;
+	 }
+     else
+	 {
+		Onepusk = 0;
+		OneCall2 = 0;
+	 }
+  }
+ }
+}
+}
