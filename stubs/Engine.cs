@@ -9,11 +9,11 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const double fixedDeltaTime = 0.02;
+		const double fixedDeltaTime = 0.02;
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		public static int scene = -1;
-		public static double time;
+		static double time;
 		public static bool quit;
 		internal static int pendingLevel = -1;
 		static long steps;

@@ -245,7 +245,7 @@ public class JobTests : IDisposable
 		Play("mouse 600 400", "tap Border", "mouse 500 420", "wait 0.1");
 		float turned = Turn("Construction");
 		Assert.InRange(turned, 1, 180);
-		Play("release Border", "mouse 300 100", "wait 0.1");
+		Play("release Border", "mouse 400 440", "wait 0.1");
 		Assert.Equal(turned, Turn("Construction"));
 	}
 
