@@ -13,10 +13,10 @@ namespace UnityEngine
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 		public static int scene = -1;
-		static double time;
 		public static bool quit;
 		internal static int pendingLevel = -1;
 		static long steps;
+		static double time { get { return steps * fixedDeltaTime; } }
 		static readonly List<Routine> routines = new List<Routine>();
 
 		class Routine
@@ -32,7 +32,6 @@ namespace UnityEngine
 			scenes.Clear();
 			scene = pendingLevel = -1;
 			steps = 0;
-			time = 0;
 			quit = false;
 		}
 
@@ -73,7 +72,7 @@ namespace UnityEngine
 			StartNew();
 			foreach (var behaviour in ActiveBehaviours())
 				if (behaviour.gameObject.activeInHierarchy) behaviour.Call("FixedUpdate");
-			time = ++steps * fixedDeltaTime;
+			steps++;
 			foreach (var routine in routines.ToList())
 				if (time + 1e-9 >= routine.due) Resume(routine);
 			if (pendingLevel >= 0) Load(pendingLevel);
