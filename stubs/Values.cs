@@ -75,9 +75,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace Boo.Lang
-{
-	// The scripts say `using Boo.Lang;` and use nothing of it.
-	internal class Unused { }
-}

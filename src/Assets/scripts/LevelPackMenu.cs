@@ -1,9 +1,6 @@
-using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
-[Serializable]
 [ExecuteInEditMode]
 public class LevelPackMenu : MonoBehaviour
 {
@@ -95,11 +92,7 @@ public class LevelPackMenu : MonoBehaviour
 
 	public bool LevelSelectable20;
 
-	public LevelPackMenu()
-	{
-	}
-
-	public new IEnumerator OnMouseDown()
+	public IEnumerator OnMouseDown()
 	{
 		if (LevelSelectable1 && LevelPack_1Info >= 1)
 		{
@@ -226,7 +219,7 @@ public class LevelPackMenu : MonoBehaviour
 		Debug.Log("To GAmePLay");
 	}
 
-	public new void FixedUpdate()
+	public void FixedUpdate()
 	{
 		if (pusk == 1)
 		{
@@ -245,7 +238,7 @@ public class LevelPackMenu : MonoBehaviour
 		}
 	}
 
-	public new IEnumerator Load()
+	public IEnumerator Load()
 	{
 		ScreenFader FON = (ScreenFader) FonBlack.GetComponent(typeof(ScreenFader));
 		FON.RihtPlus();
@@ -253,14 +246,14 @@ public class LevelPackMenu : MonoBehaviour
 		Application.LoadLevel(1);
 	}
 
-	public new void Start()
+	public void Start()
 	{
 		Debug.Log("menu");
 		LevelPack_1Info = !PlayerPrefs.HasKey("LevelPackSAVE") ? 1 : (int) PlayerPrefs.GetFloat("LevelPackSAVE");
 		OpenColor();
 	}
 
-	public new void OpenColor()
+	public void OpenColor()
 	{
 		if (LevelPack_1Info >= 1)
 		{

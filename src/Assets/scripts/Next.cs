@@ -1,8 +1,5 @@
-using System;
 using UnityEngine;
-using Boo.Lang;
 
-[Serializable]
 [ExecuteInEditMode]
 public class Next : MonoBehaviour
 {
@@ -10,17 +7,13 @@ public class Next : MonoBehaviour
 
 	public GameObject TapNext;
 
-	public Next()
-	{
-	}
-
-	public new void Start()
+	public void Start()
 	{
 		Level = !PlayerPrefs.HasKey("LevelPackSAVE") ? 1 : (int) PlayerPrefs.GetFloat("LevelPackSAVE");
 		Open();
 	}
 
-	public new void Open()
+	public void Open()
 	{
 		if (Level > 20)
 		{

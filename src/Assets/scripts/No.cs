@@ -1,12 +1,9 @@
-using System;
 using UnityEngine;
-using Boo.Lang;
 
-[Serializable]
 [ExecuteInEditMode]
 public class No : MonoBehaviour
 {
-	private bool This;
+	private bool This = true;
 
 	public SpriteRenderer RendFuture;
 
@@ -16,12 +13,7 @@ public class No : MonoBehaviour
 
 	private int pusk2;
 
-	public No()
-	{
-		This = true;
-	}
-
-	public new void OnMouseDown()
+	public void OnMouseDown()
 	{
 		if (This)
 		{
@@ -30,7 +22,7 @@ public class No : MonoBehaviour
 		}
 	}
 
-	public new void FixedUpdate()
+	public void FixedUpdate()
 	{
 		if (pusk1 != 1)
 		{
