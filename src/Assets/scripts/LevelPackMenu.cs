@@ -225,10 +225,9 @@ public class LevelPackMenu : MonoBehaviour
 		{
 			if (!(RisingPack.transform.position.y >= 10))
 			{
-				Vector3 vector3 = RisingPack.transform.position;
-				float num = RisingPack.transform.position.y + 0.2f;
-				vector3.y = num;
-				RisingPack.transform.position = vector3;
+				Vector3 position = RisingPack.transform.position;
+				position.y += 0.2f;
+				RisingPack.transform.position = position;
 			}
 			else
 			{

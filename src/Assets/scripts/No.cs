@@ -33,12 +33,10 @@ public class No : MonoBehaviour
 			if (!(RendFuture.color.a >= 1.0f))
 			{
 				Color color = RendFuture.color;
-				float num = RendFuture.color.a + 0.05f;
-				color.a = num;
+				color.a += 0.05f;
 				RendFuture.color = color;
 				Color color2 = RendNext.color;
-				float num2 = RendNext.color.a - 0.05f;
-				color2.a = num2;
+				color2.a -= 0.05f;
 				RendNext.color = color2;
 			}
 			else
@@ -51,8 +49,7 @@ public class No : MonoBehaviour
 			if (!(RendFuture.color.a <= 0f))
 			{
 				Color color3 = RendFuture.color;
-				float num3 = RendFuture.color.a - 0.01f;
-				color3.a = num3;
+				color3.a -= 0.01f;
 				RendFuture.color = color3;
 			}
 			else
@@ -67,8 +64,7 @@ public class No : MonoBehaviour
 		if (!(RendNext.color.a >= 1.0f))
 		{
 			Color color4 = RendNext.color;
-			float num4 = RendNext.color.a + 0.01f;
-			color4.a = num4;
+			color4.a += 0.01f;
 			RendNext.color = color4;
 			return;
 		}

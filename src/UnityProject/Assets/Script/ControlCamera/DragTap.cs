@@ -11,8 +11,7 @@ public bool InMenu_Tap;
 
 void OnMouseDown ()
     {
-	bool bt1 = true;
-	if(bool1 == true & InMenu_Tap == bt1)StartCoroutine (DragNaw());
+	if(bool1 == true & InMenu_Tap == true)StartCoroutine (DragNaw());
 	}
 
 public IEnumerator DragNaw()

@@ -31,11 +31,10 @@ private int OneCall2;
 
 void OnTriggerEnter2D(Collider2D other)
   {
-  bool bt1 = true;
 	if(other.gameObject.tag == "Player" & OneCall == 0 & OneCall2 == 0)
 	{
 	 OneCall = 1;
-     if(ButtonPassive.activeInHierarchy == bt1) 
+     if(ButtonPassive.activeInHierarchy) 
 	  {
 		ButtonActive.SetActive(true);
 		ButtonPassive.SetActive(false);
@@ -55,11 +54,10 @@ void OnTriggerEnter2D(Collider2D other)
   }
 public void CallProc()
  {
-   bool bt1 = true;
 if(StopShipsSame == true)
    {
 	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
-	if(TrC1.Bask_Forvard == bt1)
+	if(TrC1.Bask_Forvard)
 	  {
 	    TrC1.Bask_Forvard = false;
 	    TrC1.Rotator = false; 
@@ -74,7 +72,7 @@ if(StopShipsSame == true)
 if(StopShipsPlay == true)
    {
 	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
-	if(TrC1.GoPlayerT == bt1)
+	if(TrC1.GoPlayerT)
 	  {
 	    TrC1.GoPlayerT = false;
 	    TrC1.Rotator = false; 
@@ -109,9 +107,8 @@ if(StopShipsPlay == true)
     if(MoveDirection.x == 1)
 	  if(Zapas > 0)
 	  {
-		float S2 = GameObj.transform.localPosition.x - speed;
 		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x = S2;
+		Pos2.x -= speed;
 		GameObj.transform.localPosition = Pos2;
 		Zapas -= speed;
 	 }
@@ -123,9 +120,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.x == -1)
 	  if(Zapas > 0)
 	  {
-		float S2 = GameObj.transform.localPosition.x + speed;
 		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x = S2;
+		Pos2.x += speed;
 		GameObj.transform.localPosition = Pos2;
 		Zapas -= speed;
 	 }
@@ -137,9 +133,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == 1)
 	  if(Zapas > 0)
 	  {
-		float S3 = GameObj.transform.localPosition.y - speed;
 		Vector3 Pos3 = GameObj.transform.localPosition;
-		Pos3.y = S3;
+		Pos3.y -= speed;
 		GameObj.transform.localPosition = Pos3;
 		Zapas -= speed;
 	 }
@@ -151,9 +146,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == -1)
 	  if(Zapas > 0)
 	  {
-		float S4 = GameObj.transform.localPosition.y + speed;
 		Vector3 Pos4 = GameObj.transform.localPosition;
-		Pos4.y = S4;
+		Pos4.y += speed;
 		GameObj.transform.localPosition = Pos4;
 		Zapas -= speed;
 	 }
@@ -168,9 +162,8 @@ if(StopShipsPlay == true)
     if(MoveDirection.x == 1)
 	  if(Zapas > 0)
 	  {
-		float S2 = GameObj.transform.localPosition.x + speed;
 		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x = S2;
+		Pos2.x += speed;
 		GameObj.transform.localPosition = Pos2;
 		Zapas -= speed;
 	 }
@@ -182,9 +175,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.x == -1)
 	  if(Zapas > 0)
 	  {
-		float S2 = GameObj.transform.localPosition.x - speed;
 		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x = S2;
+		Pos2.x -= speed;
 		GameObj.transform.localPosition = Pos2;
 		Zapas -= speed;
 	 }
@@ -196,9 +188,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == 1)
 	  if(Zapas > 0)
 	  {
-		float S3 = GameObj.transform.localPosition.y + speed;
 		Vector3 Pos3 = GameObj.transform.localPosition;
-		Pos3.y = S3;
+		Pos3.y += speed;
 		GameObj.transform.localPosition = Pos3;
 		Zapas -= speed;
 	 }
@@ -210,9 +201,8 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == -1)
 	  if(Zapas > 0)
 	  {
-		float S4 = GameObj.transform.localPosition.y - speed;
 		Vector3 Pos4 = GameObj.transform.localPosition;
-		Pos4.y = S4;
+		Pos4.y -= speed;
 		GameObj.transform.localPosition = Pos4;
 		Zapas -= speed;
 	 }
