@@ -239,8 +239,8 @@ public class LevelPackMenu : MonoBehaviour
 
 	public IEnumerator Load()
 	{
-		ScreenFader FON = (ScreenFader) FonBlack.GetComponent(typeof(ScreenFader));
-		FON.RihtPlus();
+		ScreenFader fader = (ScreenFader) FonBlack.GetComponent(typeof(ScreenFader));
+		fader.RihtPlus();
 		yield return new WaitForSeconds(0.34f);
 		Application.LoadLevel(1);
 	}

@@ -32,8 +32,8 @@ void FixedUpdate()
 {
 if(pusk == 1)
   {
-	 ScreenFader FoN1 = (ScreenFader)FonScript.GetComponent(typeof(ScreenFader));
-	 FoN1.RihtPlus();
+	 ScreenFader fader = (ScreenFader)FonScript.GetComponent(typeof(ScreenFader));
+	 fader.RihtPlus();
    }
 }
 }

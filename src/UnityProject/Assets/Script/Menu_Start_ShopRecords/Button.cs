@@ -56,31 +56,31 @@ public void CallProc()
  {
 if(StopShipsSame == true)
    {
-	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
-	if(TrC1.Bask_Forvard)
+	TurntableControl turntable = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
+	if(turntable.Bask_Forvard)
 	  {
-	    TrC1.Bask_Forvard = false;
-	    TrC1.Rotator = false; 
+	    turntable.Bask_Forvard = false;
+	    turntable.Rotator = false; 
 	  }
     else 
 	  {
-		TrC1.Bask_Forvard = true;
-	    TrC1.Rotator = true;
+		turntable.Bask_Forvard = true;
+	    turntable.Rotator = true;
 		OneCall2 = 0;
 	  }
    }
 if(StopShipsPlay == true)
    {
-	TurntableControl TrC1 = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
-	if(TrC1.GoPlayerT)
+	TurntableControl turntable = (TurntableControl)GameObj.GetComponent(typeof(TurntableControl));
+	if(turntable.GoPlayerT)
 	  {
-	    TrC1.GoPlayerT = false;
-	    TrC1.Rotator = false; 
+	    turntable.GoPlayerT = false;
+	    turntable.Rotator = false; 
 	  }
     else 
 	  {
-		TrC1.GoPlayerT = true;
-	    TrC1.Rotator = true;
+		turntable.GoPlayerT = true;
+	    turntable.Rotator = true;
 		OneCall2 = 0;
 	  }
    }
