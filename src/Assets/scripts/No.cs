@@ -3,7 +3,7 @@ using UnityEngine;
 [ExecuteInEditMode]
 public class No : MonoBehaviour
 {
-	private bool This = true;
+	private bool TapAllowed = true;
 
 	public SpriteRenderer RendFuture;
 
@@ -15,7 +15,7 @@ public class No : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		if (This)
+		if (TapAllowed)
 		{
 			pusk1 = 1;
 			pusk2 = 1;

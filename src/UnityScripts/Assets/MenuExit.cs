@@ -4,7 +4,7 @@ using System.Collections;
 [ExecuteInEditMode()]
 public class MenuExit : MonoBehaviour {
 
-	private bool _bool = true;
+	private bool TapAllowed = true;
 	public GameObject Effects;
 	public GameObject Sounds;
 	public GameObject Exits;
@@ -16,7 +16,7 @@ public class MenuExit : MonoBehaviour {
 	private int puskMini;
 
 	public virtual void OnMouseDown () {
-		if (_bool) StartCoroutine( ThinkOnAsses() );
+		if (TapAllowed) StartCoroutine( ThinkOnAsses() );
 	}
 
 	public virtual IEnumerator ThinkOnAsses () {

@@ -7,41 +7,41 @@ public class ControlBorder : MonoBehaviour
 public GameObject Construction;
 	
 private float Speed;
-private bool bool1 = true;
-private float SenterX;
-private float SenterY;
+private bool TapAllowed = true;
+private float CenterX;
+private float CenterY;
 float posX;
 float posY;
 float posXsave;
 float posYsave;
 int MaxPusk;
 
-private float Xone;
-private float Yone;
-private float Per;
+private float ScreenWidth;
+private float ScreenHeight;
+private float ScreenDiagonal;
 
-private float Xonex;
-private float Yonex;
-private float onex;
+private float DeltaX;
+private float DeltaY;
+private float Distance;
 
 void Start ()
    {
-	SenterX = Screen.width;
-	SenterX /= 2;
+	CenterX = Screen.width;
+	CenterX /= 2;
 	
-	SenterY = Screen.height;
-	SenterY /= 2;
+	CenterY = Screen.height;
+	CenterY /= 2;
 	
-	Xone = Screen.width;
-	Yone = Screen.height;
-	Per = Xone * Xone + Yone * Yone;
-	Per = Mathf.Sqrt(Per);
+	ScreenWidth = Screen.width;
+	ScreenHeight = Screen.height;
+	ScreenDiagonal = ScreenWidth * ScreenWidth + ScreenHeight * ScreenHeight;
+	ScreenDiagonal = Mathf.Sqrt(ScreenDiagonal);
 
    }
 
 void OnMouseDown ()
    {
-	if(bool1 == true)
+	if(TapAllowed == true)
 	  {
 	   posXsave = Input.mousePosition.x;
 	   posYsave = Input.mousePosition.y;
@@ -50,7 +50,7 @@ void OnMouseDown ()
    }
 void OnMouseUp ()
    {
-	if(bool1 == true)
+	if(TapAllowed == true)
 	  {
 	   posXsave = Input.mousePosition.x;
 	   posYsave = Input.mousePosition.y;
@@ -64,34 +64,34 @@ void FixedUpdate ()
 	posX = Input.mousePosition.x;
 	posY = Input.mousePosition.y;
 
-	Xonex = posXsave - posX;
-	if(Xonex < 0) Xonex = - Xonex;
-	Yonex = posYsave - posY;
-	if(Yonex < 0) Yonex = - Yonex;
+	DeltaX = posXsave - posX;
+	if(DeltaX < 0) DeltaX = - DeltaX;
+	DeltaY = posYsave - posY;
+	if(DeltaY < 0) DeltaY = - DeltaY;
 	
-	onex = Xonex * Xonex + Yonex * Yonex;
-	onex = Mathf.Sqrt(onex);
+	Distance = DeltaX * DeltaX + DeltaY * DeltaY;
+	Distance = Mathf.Sqrt(Distance);
 	
-	Speed = onex * 100 / Per;
+	Speed = Distance * 100 / ScreenDiagonal;
 	
 	Speed /= 1.3f;
 	
-	if(posY > SenterY)
+	if(posY > CenterY)
 	   {
 		if(posX < posXsave) Construction.transform.Rotate(0,0,Speed);
 		if(posX > posXsave) Construction.transform.Rotate(0,0,-Speed);
 	   }
-	if(posY < SenterY) 
+	if(posY < CenterY) 
 	   {
 		if(posX > posXsave) Construction.transform.Rotate(0,0,Speed);
 		if(posX < posXsave) Construction.transform.Rotate(0,0,-Speed);
 	   }
-	if(posX > SenterX)
+	if(posX > CenterX)
 	   {
 		if(posY > posYsave) Construction.transform.Rotate(0,0,Speed);
 		if(posY < posYsave) Construction.transform.Rotate(0,0,-Speed);
        }
-	if(posX < SenterX)
+	if(posX < CenterX)
 	   {
 		if(posY < posYsave) Construction.transform.Rotate(0,0,Speed);
 		if(posY > posYsave) Construction.transform.Rotate(0,0,-Speed);

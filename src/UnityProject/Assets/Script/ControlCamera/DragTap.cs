@@ -5,13 +5,13 @@ using System.Collections;
 public class DragTap : MonoBehaviour
 {
 
-private bool bool1 = true;
+private bool TapAllowed = true;
 
 public bool InMenu_Tap;
 
 void OnMouseDown ()
     {
-	if(bool1 == true & InMenu_Tap == true)StartCoroutine (DragNaw());
+	if(TapAllowed == true & InMenu_Tap == true)StartCoroutine (DragNaw());
 	}
 
 public IEnumerator DragNaw()
