@@ -42,7 +42,7 @@ public class MenuExit : MonoBehaviour {
 				Vector3 nextPosition = this.GlobalNext.transform.position;
 				nextPosition.y = nextY;
 				this.GlobalNext.transform.position = nextPosition;
-				float nextX = this.GlobalNext.transform.position.x + -0.2f;
+				float nextX = this.GlobalNext.transform.position.x - 0.2f;
 				nextPosition = this.GlobalNext.transform.position;
 				nextPosition.x = nextX;
 				this.GlobalNext.transform.position = nextPosition;
@@ -78,7 +78,7 @@ public class MenuExit : MonoBehaviour {
 					Vector3 nextPosition = this.GlobalNext.transform.position;
 					nextPosition.y = nextY;
 					this.GlobalNext.transform.position = nextPosition;
-					float nextX = this.GlobalNext.transform.position.x + -0.2f;
+					float nextX = this.GlobalNext.transform.position.x - 0.2f;
 					nextPosition = this.GlobalNext.transform.position;
 					nextPosition.x = nextX;
 					this.GlobalNext.transform.position = nextPosition;

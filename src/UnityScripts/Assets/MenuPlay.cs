@@ -173,7 +173,7 @@ public class MenuPlay : MonoBehaviour {
 		if (pusk == 2) {
 			if (paused == 0) {
 				if (!(this.LevelPack_1.transform.position.x <= -15)) {
-					float packX = this.LevelPack_1.transform.position.x + -0.2f;
+					float packX = this.LevelPack_1.transform.position.x - 0.2f;
 					Vector3 packPosition = this.LevelPack_1.transform.position;
 					packPosition.x = packX;
 					this.LevelPack_1.transform.position = packPosition;
