@@ -107,9 +107,9 @@ if(StopShipsPlay == true)
     if(MoveDirection.x == 1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x -= speed;
-		GameObj.transform.localPosition = Pos2;
+		Vector3 position = GameObj.transform.localPosition;
+		position.x -= speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -120,9 +120,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.x == -1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x += speed;
-		GameObj.transform.localPosition = Pos2;
+		Vector3 position = GameObj.transform.localPosition;
+		position.x += speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -133,9 +133,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == 1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos3 = GameObj.transform.localPosition;
-		Pos3.y -= speed;
-		GameObj.transform.localPosition = Pos3;
+		Vector3 position = GameObj.transform.localPosition;
+		position.y -= speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -146,9 +146,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == -1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos4 = GameObj.transform.localPosition;
-		Pos4.y += speed;
-		GameObj.transform.localPosition = Pos4;
+		Vector3 position = GameObj.transform.localPosition;
+		position.y += speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
      else
@@ -162,9 +162,9 @@ if(StopShipsPlay == true)
     if(MoveDirection.x == 1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x += speed;
-		GameObj.transform.localPosition = Pos2;
+		Vector3 position = GameObj.transform.localPosition;
+		position.x += speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -175,9 +175,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.x == -1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos2 = GameObj.transform.localPosition;
-		Pos2.x -= speed;
-		GameObj.transform.localPosition = Pos2;
+		Vector3 position = GameObj.transform.localPosition;
+		position.x -= speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -188,9 +188,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == 1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos3 = GameObj.transform.localPosition;
-		Pos3.y += speed;
-		GameObj.transform.localPosition = Pos3;
+		Vector3 position = GameObj.transform.localPosition;
+		position.y += speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
 	 else
@@ -201,9 +201,9 @@ if(StopShipsPlay == true)
 	if(MoveDirection.y == -1)
 	  if(Zapas > 0)
 	  {
-		Vector3 Pos4 = GameObj.transform.localPosition;
-		Pos4.y -= speed;
-		GameObj.transform.localPosition = Pos4;
+		Vector3 position = GameObj.transform.localPosition;
+		position.y -= speed;
+		GameObj.transform.localPosition = position;
 		Zapas -= speed;
 	 }
      else
